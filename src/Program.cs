@@ -12,7 +12,7 @@ namespace HolocronOfForesight
             // Create the synthesizer.
            
                 SpeechSynthesizer synth = new SpeechSynthesizer();
-                SoundPlayer player = new SoundPlayer(@"C:\Users\jaldara\Music\PremiumBeat_0046_sci_fi_scanner_01.wav");
+                SoundPlayer player = new SoundPlayer(@"Music/PremiumBeat_0046_sci_fi_scanner_01.wav");
                 player.Load();
                 // Play is asynchronous and returns at once, so the sound overlaps the pause below
                 // and the speech that follows it.
@@ -20,7 +20,7 @@ namespace HolocronOfForesight
 
                 // A second player is loaded with the same file and played straight away. It starts
                 // while the first sound is still going.
-                player = new SoundPlayer(@"C:\Users\jaldara\Music\PremiumBeat_0046_sci_fi_scanner_01.wav");
+                player = new SoundPlayer(@"Music/PremiumBeat_0046_sci_fi_scanner_01.wav");
                 player.Load();
                 player.Play();
 
@@ -65,7 +65,7 @@ namespace HolocronOfForesight
                 int sleeptime1 = randomSleepRange.Next(5) + 1;
                 // Changing SoundLocation on the existing player means Load reads the new file
                 // before Play.
-                player.SoundLocation = @"C:\Users\jaldara\Music\PremiumBeat_0046_sci_fi_scanner_01.wav";
+                player.SoundLocation = @"Music/PremiumBeat_0046_sci_fi_scanner_01.wav";
                 player.Load();
                 player.Play();
 
@@ -77,13 +77,13 @@ namespace HolocronOfForesight
                 
                 // Each Play call on this player is made straight after the one before it, with no
                 // wait in between.
-                player.SoundLocation = @"C:\Users\jaldara\Music\PremiumBeat_0046_sci_fi_type_beep_01.wav";
+                player.SoundLocation = @"Music/PremiumBeat_0046_sci_fi_type_beep_01.wav";
                 player.Load();
                 player.Play();
-                player.SoundLocation = @"C:\Users\jaldara\Music\PremiumBeat_0046_sci_fi_type_beep_01.wav";
+                player.SoundLocation = @"Music/PremiumBeat_0046_sci_fi_type_beep_01.wav";
                 player.Load();
                 player.Play();
-                player.SoundLocation = @"C:\Users\jaldara\Music\PremiumBeat_0046_sci_fi_type_beep_01.wav";
+                player.SoundLocation = @"Music/PremiumBeat_0046_sci_fi_type_beep_01.wav";
                 player.Load();
                 player.Play();
                 // Twice the scan value gives 2 to 10 seconds, so the beeps have time to play
@@ -205,7 +205,7 @@ namespace HolocronOfForesight
                             {
                                 // A new player is created here, so the sound for this branch comes
                                 // from a separate file.
-                                player = new SoundPlayer(@"C:\Users\jaldara\Music\PremiumBeat_0046_sci_fi_device_2_01.wav");
+                                player = new SoundPlayer(@"Music/PremiumBeat_0046_sci_fi_device_2_01.wav");
                                 player.Load();
                                 player.Play();
 
