@@ -234,10 +234,11 @@ namespace HolocronOfForesight
                                 // Next(16) returns 0 to 15, which is exactly the range of the
                                 // sixteen ConsoleColor values, so the cast always gives a defined
                                 // colour. The same number then picks the saying, so each saying
-                                // always shows in the same colour; for example, 12 gives
-                                // DarkYellow text.
+                                // always shows in the same colour; for example, 12 gives Red
+                                // text. A colour equal to the background would hide the saying,
+                                // so the colour captured at start-up is used instead.
                                 int rColorValue = randomSleepRange.Next(16);
-                                Console.ForegroundColor = (ConsoleColor)rColorValue;
+                                Console.ForegroundColor = (ConsoleColor)rColorValue == Console.BackgroundColor ? defaultColor : (ConsoleColor)rColorValue;
                                 // Only values 0 to 15 can reach this switch.
                                 switch (rColorValue)
                                 {
@@ -254,7 +255,7 @@ namespace HolocronOfForesight
                                         synth.Speak("The Force will guide you.");
                                         break;
                                     case 4: Console.WriteLine("Beware of the Darkside.\n");
-                                        synth.Speak("The force will guide you.");
+                                        synth.Speak("Beware of the Darkside.");
                                         break;
                                     case 5: Console.WriteLine("Train yourself to let go of everything you fear to lose.\n");
                                         synth.Speak("Train yourself to let go of everything you fear to lose.");
